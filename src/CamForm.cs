@@ -267,14 +267,15 @@ namespace EmguCVCam
         }
 
         /// <summary>
-        /// Runs on the capture's background thread for every grabbed frame.
+        /// Runs on the capture's background thread for every grabbed frame; controls are set through
+        /// Invoke, on the UI thread.
         /// </summary>
         private void Capture_ImageGrabbed(object sender, EventArgs e)
         {
             try
             {
                 videoCapture.Retrieve(currentFrame);
-                camPictureBox.Image = currentFrame.ToImage<Bgr, byte>().Bitmap;
+                camPictureBox.Invoke(new Action(() => camPictureBox.Image = currentFrame.ToImage<Bgr, byte>().Bitmap));
                 // Sleeps for a number of milliseconds equal to the reported FPS value, e.g. 30 fps
                 // gives a 30 ms pause per frame.
                 System.Threading.Thread.Sleep((int)videoCapture.GetCaptureProperty(CapProp.Fps));
@@ -290,11 +291,11 @@ namespace EmguCVCam
                 // Trackbars follow the camera values. Anything that throws here, including an
                 // out-of-range value, is swallowed and the frame is simply skipped.
                 int brightness = (int)(videoCapture.GetCaptureProperty(CapProp.Brightness));
-                brightnessTrackBar.Value = brightness;
+                brightnessTrackBar.Invoke(new Action(() => brightnessTrackBar.Value = brightness));
                 int contrast = (int)(videoCapture.GetCaptureProperty(CapProp.Contrast));
-                contrastTrackBar.Value = contrast;
+                contrastTrackBar.Invoke(new Action(() => contrastTrackBar.Value = contrast));
                 int sharpness = (int)(videoCapture.GetCaptureProperty(CapProp.Sharpness));
-                sharpnessTrackBar.Value = sharpness;
+                sharpnessTrackBar.Invoke(new Action(() => sharpnessTrackBar.Value = sharpness));
             }
             catch
             {
