@@ -19,6 +19,11 @@ namespace EmguCVCam
         /// a snapshot saves whatever frame arrived last.
         /// </summary>
         Mat currentFrame = new Mat();
+        /// <summary>
+        /// Held by the grab thread while it fills or writes currentFrame, and by the UI thread while
+        /// it saves a snapshot or closes the writer.
+        /// </summary>
+        object frameLock = new object();
         bool isRecording = false;
         bool isPlaying = false;
         /// <summary>
@@ -96,11 +101,15 @@ namespace EmguCVCam
                         // 비디오 캡쳐객체 초기화 (생성자 인자값 0 : 내장 카메라)
                         videoCapture = new VideoCapture(0);
 
-                        // Returns with isPlaying already true and the button showing pause; the
-                        // unopened capture stays assigned, so the next Play click starts from the
-                        // stop/reopen branch again.
+                        // The unopened capture is released and the form goes back to waiting, so the
+                        // next Play click opens the camera again.
                         if (!videoCapture.IsOpened)
                         {
+                            videoCapture.Dispose();
+                            videoCapture = null;
+                            isPlaying = false;
+                            playButton.Text = "▶";
+                            statusLabel.Text = "대기중";
                             MessageBox.Show("카메라가 연결되어있지 않습니다.");
                             return;
                         }
@@ -209,18 +218,18 @@ namespace EmguCVCam
 
                 if (!isRecording)
                 {
-                    timer.Start();
-                    stopwatch.Start();
-                    recordButton.Text = "■"; // 녹화시작버튼 클릭시 버튼 문자변경(■)
                     // File names have one-second resolution; two recordings started in the same
                     // second share a path.
                     recordFileName = Path.Combine(recordFolder, $"{(DateTime.Now.ToString("yyyyMMddHHmmss"))}.avi");
+                    // 비디오 라이터 객체 초기화 (실패하면 녹화 상태로 바뀌지 않음)
+                    videoWriter = new VideoWriter(recordFileName, VideoWriter.Fourcc('M', 'P', '4', 'V'),
+                        fps, new Size(videoWidth, videoHeight), true);
+                    timer.Start();
+                    stopwatch.Start();
+                    recordButton.Text = "■"; // 녹화시작버튼 클릭시 버튼 문자변경(■)
                     recordLabel.Text = "녹음중 (" + recordFileName + ")";
                     // 녹화 플래그 true로 변경
                     isRecording = true;
-                    // 비디오 라이터 객체 초기화
-                    videoWriter = new VideoWriter(recordFileName, VideoWriter.Fourcc('M', 'P', '4', 'V'),
-                        fps, new Size(videoWidth, videoHeight), true);
                 }
                 else
                 {
@@ -228,11 +237,15 @@ namespace EmguCVCam
                     stopwatch.Reset();
                     recordButton.Text = "●"; // 녹화종료시 버튼 문자변경(●)
                     isRecording = false;
-                    if (videoWriter != null)
+                    lock (frameLock)
                     {
-                        // Dispose finalises the file. The field is not nulled here, so stop
-                        // disposes the same writer again later.
-                        videoWriter.Dispose();
+                        if (videoWriter != null)
+                        {
+                            // Dispose finalises the file; under the lock, so no frame is being
+                            // written to it, and nulled, so no later frame reaches it.
+                            videoWriter.Dispose();
+                            videoWriter = null;
+                        }
                     }
                     // Added after the writer is closed, so double-clicking the entry opens a
                     // finished file.
@@ -246,12 +259,16 @@ namespace EmguCVCam
 
         private void captureButton_Click(object sender, EventArgs e)
         {
-            if (videoCapture != null && currentFrame != null)
+            // Nothing is saved before the first frame has arrived.
+            if (videoCapture != null && currentFrame != null && !currentFrame.IsEmpty)
             {
                 // Example: 20240101120000 plus frame number 0 gives "202401011200000.jpg" in the
                 // capture folder.
                 string fileName = Path.Combine(captureFolder, DateTime.Now.ToString("yyyyMMddHHmmss") + currentFrameNo.ToString() + ".jpg");
-                currentFrame.Save(fileName);
+                lock (frameLock)
+                {
+                    currentFrame.Save(fileName);
+                }
                 captureListBox.Items.Add(fileName);
             }
         }
@@ -274,7 +291,10 @@ namespace EmguCVCam
         {
             try
             {
-                videoCapture.Retrieve(currentFrame);
+                lock (frameLock)
+                {
+                    videoCapture.Retrieve(currentFrame);
+                }
                 camPictureBox.Invoke(new Action(() => camPictureBox.Image = currentFrame.ToImage<Bgr, byte>().Bitmap));
                 // Sleeps for a number of milliseconds equal to the reported FPS value, e.g. 30 fps
                 // gives a 30 ms pause per frame.
@@ -282,9 +302,12 @@ namespace EmguCVCam
                 if (isRecording)
                 {
                     // 비디오 파일에 프레임을 순서대로 기록
-                    if (videoWriter != null)
+                    lock (frameLock)
                     {
-                        videoWriter.Write(currentFrame);
+                        if (videoWriter != null)
+                        {
+                            videoWriter.Write(currentFrame);
+                        }
                     }
                 }
 
@@ -333,7 +356,8 @@ namespace EmguCVCam
             {
                 return;
             }
-            // Image.FromFile keeps the file locked while the preview window is open.
+            // Image.FromFile keeps the file locked while the preview window is open; closing it
+            // disposes the image.
             Form form = new Form()
             {
                 Width = 640,
@@ -345,6 +369,7 @@ namespace EmguCVCam
                     Image = Image.FromFile(captureListBox.SelectedItem.ToString())
                 } }
             };
+            form.FormClosed += (formSender, formArgs) => ((PictureBox)form.Controls[0]).Image.Dispose();
             form.Show();
         }
 

@@ -16,6 +16,14 @@ namespace Emgu.CV
         internal Size Size;
 
         /// <summary>
+        /// True until a frame is retrieved into it.
+        /// </summary>
+        public bool IsEmpty
+        {
+            get { return Data == null; }
+        }
+
+        /// <summary>
         /// Writes the image format that the file's extension names.
         /// </summary>
         public void Save(string fileName)

@@ -1,6 +1,7 @@
 // Stand-in for Emgu.CV's VideoCapture (the library is not served here). A file is decoded by Debian's
 // ffmpeg. Camera 0 is a stand-in device, not a real camera: its frames are ffmpeg's generated test
-// source at 640x480 and 30 fps, and its other properties only keep what is set. Frames come through
+// source at 640x480 and 30 fps, and its other properties only keep what is set; with the environment
+// variable STUB_NO_CAMERA set it reads nothing, as when no camera is connected. Frames come through
 // a pipe as raw bgr24.
 using Emgu.CV.CvEnum;
 using System;
@@ -26,7 +27,8 @@ namespace Emgu.CV
         /// </summary>
         public event EventHandler ImageGrabbed;
 
-        public VideoCapture(int camIndex) : this("-f lavfi -i testsrc=size=640x480:rate=30", "-re ")
+        public VideoCapture(int camIndex)
+            : this(Environment.GetEnvironmentVariable("STUB_NO_CAMERA") == null ? "-f lavfi -i testsrc=size=640x480:rate=30" : "-i /dev/null", "-re ")
         {
         }
 

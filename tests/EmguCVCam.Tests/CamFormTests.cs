@@ -33,6 +33,7 @@ namespace EmguCVCam.Tests
 
         public void Dispose()
         {
+            Environment.SetEnvironmentVariable("STUB_NO_CAMERA", null);
             Click("stopButton");
             foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
             {
@@ -173,6 +174,21 @@ namespace EmguCVCam.Tests
             Assert.Equal("640*480", Text("screenLabel"));
             Assert.Equal("재생", Text("statusLabel"));
             Assert.Contains("Frame Width: 640\n", Text("infoRichTextBox"));
+        }
+
+        [Fact]
+        public void Play_WithNoCamera_IsRefusedUntilOneIsConnected()
+        {
+            Environment.SetEnvironmentVariable("STUB_NO_CAMERA", "1");
+            Assert.Equal("카메라가 연결되어있지 않습니다.", ClickRefused("playButton"));
+            Assert.Equal("▶", Text("playButton"));
+            Click("captureButton");
+            Assert.Empty(Find<ListBox>("captureListBox").Items);
+            Environment.SetEnvironmentVariable("STUB_NO_CAMERA", null);
+            Click("playButton");
+            Click("captureButton");
+            WaitForNewFrame();
+            Assert.Equal("재생", Text("statusLabel"));
         }
 
         [Fact]
