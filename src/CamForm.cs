@@ -24,6 +24,11 @@ namespace EmguCVCam
         /// it saves a snapshot or closes the writer.
         /// </summary>
         object frameLock = new object();
+        /// <summary>
+        /// The image whose Bitmap the picture box shows; the Bitmap uses its pixels, so both are
+        /// disposed only when the next frame replaces them.
+        /// </summary>
+        Image<Bgr, byte> shownImage = null;
         bool isRecording = false;
         bool isPlaying = false;
         /// <summary>
@@ -295,7 +300,15 @@ namespace EmguCVCam
                 {
                     videoCapture.Retrieve(currentFrame);
                 }
-                camPictureBox.Invoke(new Action(() => camPictureBox.Image = currentFrame.ToImage<Bgr, byte>().Bitmap));
+                camPictureBox.Invoke(new Action(() =>
+                {
+                    Image<Bgr, byte> lastImage = shownImage;
+                    Image lastBitmap = camPictureBox.Image;
+                    shownImage = currentFrame.ToImage<Bgr, byte>();
+                    camPictureBox.Image = shownImage.Bitmap;
+                    lastBitmap?.Dispose();
+                    lastImage?.Dispose();
+                }));
                 // Sleeps for a number of milliseconds equal to the reported FPS value, e.g. 30 fps
                 // gives a 30 ms pause per frame.
                 System.Threading.Thread.Sleep((int)videoCapture.GetCaptureProperty(CapProp.Fps));

@@ -14,6 +14,11 @@ namespace EmguCVCam
     {
         VideoCapture videoCapture = null;
         Mat currentFrame = new Mat();
+        /// <summary>
+        /// The image whose Bitmap the picture box shows; the Bitmap uses its pixels, so both are
+        /// disposed only when the next frame replaces them.
+        /// </summary>
+        Image<Bgr, byte> shownImage = null;
 
         public RecordFrom(string fileName)
         {
@@ -42,7 +47,15 @@ namespace EmguCVCam
             {
                 VideoCapture capture = (VideoCapture)sender;
                 capture.Retrieve(currentFrame);
-                recordPictureBox.Invoke(new Action(() => recordPictureBox.Image = currentFrame.ToImage<Bgr, byte>().Bitmap));
+                recordPictureBox.Invoke(new Action(() =>
+                {
+                    Image<Bgr, byte> lastImage = shownImage;
+                    Image lastBitmap = recordPictureBox.Image;
+                    shownImage = currentFrame.ToImage<Bgr, byte>();
+                    recordPictureBox.Image = shownImage.Bitmap;
+                    lastBitmap?.Dispose();
+                    lastImage?.Dispose();
+                }));
                 // 녹화 파일의 FPS에 맞춰 다음 프레임까지 대기
                 System.Threading.Thread.Sleep((int)(1000 / capture.GetCaptureProperty(CapProp.Fps)));
             }

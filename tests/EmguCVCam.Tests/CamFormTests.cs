@@ -170,6 +170,9 @@ namespace EmguCVCam.Tests
         {
             Click("playButton");
             WaitForNewFrame();
+            Image first = Shown;
+            WaitForNewFrame();
+            Assert.Throws<ArgumentException>(() => first.Width);
             Assert.Equal(new Size(640, 480), Shown.Size);
             Assert.Equal("640*480", Text("screenLabel"));
             Assert.Equal("재생", Text("statusLabel"));
