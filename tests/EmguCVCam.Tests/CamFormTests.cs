@@ -27,6 +27,7 @@ namespace EmguCVCam.Tests
         {
             Directory.CreateDirectory(folder);
             Directory.SetCurrentDirectory(folder);
+            Control.CheckForIllegalCrossThreadCalls = true;
             form = new CamForm();
             form.Show();
         }
