@@ -226,7 +226,7 @@ namespace EmguCVCam
                     // File names have one-second resolution; two recordings started in the same
                     // second share a path.
                     recordFileName = Path.Combine(recordFolder, $"{(DateTime.Now.ToString("yyyyMMddHHmmss"))}.avi");
-                    // 비디오 라이터 객체 초기화 (실패하면 녹화 상태로 바뀌지 않음)
+                    // 비디오 라이터 객체 초기화
                     videoWriter = new VideoWriter(recordFileName, VideoWriter.Fourcc('M', 'P', '4', 'V'),
                         fps, new Size(videoWidth, videoHeight), true);
                     timer.Start();
