@@ -66,7 +66,7 @@ namespace EmguCVCam
 
             // Slider changes are pushed to the camera only while a capture object exists; see the
             // null checks in each handler.
-            brightnessTrackBar.Scroll += Brigtness_Scroll;
+            brightnessTrackBar.Scroll += Brightness_Scroll;
             contrastTrackBar.Scroll += Contrast_Scroll;
             sharpnessTrackBar.Scroll += Sharpness_Scroll;
             timer.Tick += Timer_Tick;
@@ -339,7 +339,7 @@ namespace EmguCVCam
             }
         }
 
-        private void Brigtness_Scroll(object sender, EventArgs e)
+        private void Brightness_Scroll(object sender, EventArgs e)
         {
             if (videoCapture != null)
             {
